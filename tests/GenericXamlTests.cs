@@ -1,0 +1,33 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using Xunit;
+
+namespace CustomControls.Tests
+{
+    // Reads Themes/Generic.xaml as XML; WPF itself does not load here.
+    public class GenericXamlTests
+    {
+        private static readonly XNamespace P = "http://schemas.microsoft.com/winfx/2006/xaml/presentation";
+        private static readonly XNamespace X = "http://schemas.microsoft.com/winfx/2006/xaml";
+        private static readonly XElement Theme =
+            XElement.Load(Path.Combine(AppContext.BaseDirectory, "Generic.xaml"));
+
+        // The PART_DropDown in the template of the keyless DemoControl style.
+        private static XElement DropDown()
+        {
+            return Theme.Elements(P + "Style")
+                .Single(s => s.Attribute(X + "Key") == null
+                    && (string)s.Attribute("TargetType") == "{x:Type local:DemoControl}")
+                .Descendants(P + "ControlTemplate").Single()
+                .Descendants(P + "ComboBox").Single(c => (string)c.Attribute(X + "Name") == "PART_DropDown");
+        }
+
+        [Fact]
+        public void DefaultTemplateHoldsDropDown()
+        {
+            Assert.NotNull(DropDown());
+        }
+    }
+}
