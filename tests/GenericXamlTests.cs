@@ -29,5 +29,18 @@ namespace CustomControls.Tests
         {
             Assert.NotNull(DropDown());
         }
+
+        [Fact]
+        public void EveryStyleNameHasKeyedStyleWithoutTemplate()
+        {
+            Assert.NotEmpty(DropDown().Elements(P + "ComboBoxItem"));
+            foreach (XElement item in DropDown().Elements(P + "ComboBoxItem"))
+            {
+                string key = "{ComponentResourceKey {x:Type local:DemoControl}, " + (string)item.Attribute("Content") + "}";
+                XElement style = Theme.Elements(P + "Style").Single(s => (string)s.Attribute(X + "Key") == key);
+                // A Template setter here would drop PART_DropDown after a switch.
+                Assert.DoesNotContain(style.Elements(P + "Setter"), t => (string)t.Attribute("Property") == "Template");
+            }
+        }
     }
 }
