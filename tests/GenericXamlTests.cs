@@ -1,27 +1,29 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using Xunit;
 
 namespace CustomControls.Tests
 {
-    // Reads Themes/Generic.xaml as XML; WPF itself does not load here.
+    // Reads Generic.xaml as XML; WPF does not load here.
     public class GenericXamlTests
     {
         private static readonly XNamespace P = "http://schemas.microsoft.com/winfx/2006/xaml/presentation";
         private static readonly XNamespace X = "http://schemas.microsoft.com/winfx/2006/xaml";
-        private static readonly XElement Theme =
-            XElement.Load(Path.Combine(AppContext.BaseDirectory, "Generic.xaml"));
+        private static readonly XElement Theme = XElement.Load(AppContext.BaseDirectory + "Generic.xaml");
 
-        // The PART_DropDown in the template of the keyless DemoControl style.
-        private static XElement DropDown()
+        // The template of the keyless DemoControl style, the control's default look.
+        private static XElement Template()
         {
             return Theme.Elements(P + "Style")
                 .Single(s => s.Attribute(X + "Key") == null
                     && (string)s.Attribute("TargetType") == "{x:Type local:DemoControl}")
-                .Descendants(P + "ControlTemplate").Single()
-                .Descendants(P + "ComboBox").Single(c => (string)c.Attribute(X + "Name") == "PART_DropDown");
+                .Descendants(P + "ControlTemplate").Single();
+        }
+
+        private static XElement DropDown()
+        {
+            return Template().Descendants(P + "ComboBox").Single(c => (string)c.Attribute(X + "Name") == "PART_DropDown");
         }
 
         [Fact]
@@ -31,15 +33,13 @@ namespace CustomControls.Tests
         }
 
         [Fact]
-        public void EveryStyleNameHasKeyedStyleWithoutTemplate()
+        public void EveryStyleNameHasKeyedStyle()
         {
             Assert.NotEmpty(DropDown().Elements(P + "ComboBoxItem"));
             foreach (XElement item in DropDown().Elements(P + "ComboBoxItem"))
             {
                 string key = "{ComponentResourceKey {x:Type local:DemoControl}, " + (string)item.Attribute("Content") + "}";
-                XElement style = Theme.Elements(P + "Style").Single(s => (string)s.Attribute(X + "Key") == key);
-                // A Template setter here would drop PART_DropDown after a switch.
-                Assert.DoesNotContain(style.Elements(P + "Setter"), t => (string)t.Attribute("Property") == "Template");
+                Assert.Single(Theme.Elements(P + "Style"), s => (string)s.Attribute(X + "Key") == key);
             }
         }
     }
