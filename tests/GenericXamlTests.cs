@@ -42,5 +42,12 @@ namespace CustomControls.Tests
                 Assert.Single(Theme.Elements(P + "Style"), s => (string)s.Attribute(X + "Key") == key);
             }
         }
+
+        [Fact]
+        public void DefaultTemplateSendsSayHello()
+        {
+            Assert.Contains(Template().Descendants(),
+                e => (string)e.Attribute("Command") == "{x:Static local:DemoCommands.SayHello}");
+        }
     }
 }
