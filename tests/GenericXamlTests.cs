@@ -35,8 +35,9 @@ namespace CustomControls.Tests
         [Fact]
         public void EveryStyleNameHasKeyedStyle()
         {
-            Assert.NotEmpty(DropDown().Elements(P + "ComboBoxItem"));
-            foreach (XElement item in DropDown().Elements(P + "ComboBoxItem"))
+            XElement[] items = DropDown().Elements(P + "ComboBoxItem").ToArray();
+            Assert.NotEmpty(items);
+            foreach (XElement item in items)
             {
                 string key = "{ComponentResourceKey {x:Type local:DemoControl}, " + (string)item.Attribute("Content") + "}";
                 Assert.Single(Theme.Elements(P + "Style"), s => (string)s.Attribute(X + "Key") == key);
