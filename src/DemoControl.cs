@@ -11,6 +11,8 @@ namespace CustomControls
     {
         // Declare a member dropDown
         private ComboBox dropDown = null;
+        // Set once the SayHello binding is added
+        private bool sayHelloBound = false;
 
         // Declare the static constructor
         static DemoControl()
@@ -22,8 +24,8 @@ namespace CustomControls
         }
 
         /// <summary>
-        /// Runs each time a template is applied, so the drop-down reference is refreshed, but the
-        /// SayHello binding is added again on every call.
+        /// Runs each time a template is applied, so the drop-down reference is refreshed; the
+        /// SayHello binding is added on the first call only.
         /// </summary>
         public override void OnApplyTemplate()
         {
@@ -37,13 +39,14 @@ namespace CustomControls
                 new SelectionChangedEventHandler(dropDown_SelectionChanged);
    
             // Bind the SayHello Command of this control with its event handler.
-            this.CommandBindings.Add(new
+            if (!this.sayHelloBound) this.CommandBindings.Add(new
                 CommandBinding(DemoCommands.SayHello, delegate(object s, ExecutedRoutedEventArgs e)
                 {
                     // Only a DemoControl, or an element routing to it, gets the greeting;
                     // elsewhere the command finds no handler.
                     MessageBox.Show("Hello");
                 }));
+            this.sayHelloBound = true;
         }
 
 
